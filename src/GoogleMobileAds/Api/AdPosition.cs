@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api{
+    /// <summary>
+    /// Screen edge where a banner view is placed.
+    /// </summary>
+    public enum AdPosition{
+        Top,
+        Bottom
+    }
+}
