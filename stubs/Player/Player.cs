@@ -99,8 +99,9 @@ public static class Player {
 		if (renderer != null && renderer.material.mainTexture != null) {
 			line += " texture " + renderer.material.mainTexture.name;
 		}
-		if (renderer is SpriteRenderer && ((SpriteRenderer) renderer).sprite != null) {
-			line += " sprite " + ((SpriteRenderer) renderer).sprite.name;
+		SpriteRenderer sprite_renderer = renderer as SpriteRenderer;
+		if (sprite_renderer != null && sprite_renderer.sprite != null) {
+			line += " sprite " + sprite_renderer.sprite.name;
 		}
 		if (text != null) {
 			line += " text " + text.text;
