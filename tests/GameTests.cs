@@ -154,11 +154,14 @@ public class GameTests {
 	public void a_wrong_card_is_hidden_and_the_word_said_again() {
 		type("click button_test", "click animals", "click button_easy", "wait 1");
 		string right = right_card();
-		string wrong = cards().First(c => c != right);
-		Assert.Equal(wrong + "\naudio: " + texture(right) + "\n", type("click " + wrong));
-		type("wait 1");
-		Assert.StartsWith("hidden texture", look(wrong));
+		string[] wrong = cards().Where(c => c != right).ToArray();
+		Assert.Equal(wrong[0] + "\naudio: " + texture(right) + "\n", type("click " + wrong[0]));
+		type("wait 1", "click " + wrong[1], "wait 1");
+		Assert.StartsWith("hidden texture", look(wrong[0]));
+		Assert.Equal("", type("click " + wrong[0]));
 		Assert.Equal("audio: success\n", type("click " + right));
+		type("wait 2");
+		Assert.StartsWith("shown clickable", look(wrong[0]));
 	}
 
 	[Fact]
