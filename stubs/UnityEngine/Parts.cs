@@ -37,7 +37,7 @@ namespace UnityEngine {
 		public AudioClip clip;
 
 		public void Play() {
-			Console.WriteLine("audio: " + clip.name);
+			PlayOneShot(clip);
 		}
 
 		public void PlayOneShot(AudioClip clip) {
