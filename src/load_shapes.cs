@@ -219,12 +219,12 @@ public class load_shapes : MonoBehaviour
     /// Loops over the count of tagged cards but writes through the cached cards array, so both must
     /// hold the same cards. A wrong card hidden this turn stays unclickable.
     /// </summary>
-    void Cards_EnableDisableColliders(bool parameter)
+    void Cards_EnableDisableColliders(bool enable)
     {
         GameObject[] tagged_cards = GameObject.FindGameObjectsWithTag("card");
         for (i = 0; i < tagged_cards.Length; i++)
         {
-            cards[i].GetComponent<Collider>().enabled = parameter && cards[i].GetComponent<Renderer>().enabled;
+            cards[i].GetComponent<Collider>().enabled = enable && cards[i].GetComponent<Renderer>().enabled;
         }
 
     }
