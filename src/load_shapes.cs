@@ -278,7 +278,7 @@ public class load_shapes : MonoBehaviour
                     // Once four or fewer textures remain, the whole set is reloaded so a full turn
                     // can always be dealt; otherwise only the answered texture is dropped so it is
                     // not asked again this cycle.
-                    if (all_textures.Length <= 4)
+                    if (all_textures.Length <= texture_count)
                     {
 
                         GameObject.Find("loading_icon").GetComponent<Renderer>().enabled = true;
