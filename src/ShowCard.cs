@@ -56,7 +56,7 @@ public class ShowCard : MonoBehaviour {
 		// The textures in this folder define the card order and count. Valid indices are 0 to
 		// Length-1. The images_t, images_eng and sounds assets are looked up by each texture's
 		// name.
-		all_textures = (Object[]) Resources.LoadAll(GlobalValues.game_language+"/"+GlobalValues.theme_name+"/"+GlobalValues.selected_set_name+"/images", typeof(Texture));
+		all_textures = Resources.LoadAll(GlobalValues.game_language+"/"+GlobalValues.theme_name+"/"+GlobalValues.selected_set_name+"/images", typeof(Texture));
 		
 		total_no.text = " / " + all_textures.Length.ToString();
 
