@@ -63,9 +63,9 @@ public class ShowCard : MonoBehaviour {
 
 
 		// Header picture comes from themes/<theme_name>, outside the language folder.
-		Sprite newCharacter = Resources.Load<Sprite>("themes/"+GlobalValues.theme_name);
+		Sprite theme_sprite = Resources.Load<Sprite>("themes/"+GlobalValues.theme_name);
 		myRenderer = GameObject.Find("theme_texture").GetComponent<SpriteRenderer>();
-		myRenderer.sprite = newCharacter;
+		myRenderer.sprite = theme_sprite;
 
 
 		Debug.Log("texture count: " + all_textures.Length);

@@ -78,9 +78,9 @@ public class load_shapes : MonoBehaviour
 
         all_textures = Resources.LoadAll(game_language + "/" + theme_name + "/" + set_name +"/images", typeof(Texture));
 
-        Sprite img1 = Resources.Load<Sprite>("themes/" + GlobalValues.theme_name);
+        Sprite theme_sprite = Resources.Load<Sprite>("themes/" + GlobalValues.theme_name);
         myRenderer = GameObject.Find("theme_texture").GetComponent<SpriteRenderer>();
-        myRenderer.sprite = img1;
+        myRenderer.sprite = theme_sprite;
 
         Debug.Log(all_textures.Length);
 

@@ -12,8 +12,8 @@ public class show_level_title : MonoBehaviour
     void Start()
     {
 
-        Sprite img1 = Resources.Load<Sprite>(GlobalValues.level_name);
+        Sprite title_sprite = Resources.Load<Sprite>(GlobalValues.level_name);
         myRenderer = GameObject.Find("title_text").GetComponent<SpriteRenderer>();
-        myRenderer.sprite = img1;
+        myRenderer.sprite = title_sprite;
     }
 }

@@ -14,9 +14,9 @@ public class show_title : MonoBehaviour
     void Start()
     {
     
-        Sprite img1 = Resources.Load<Sprite>("themes/" +GlobalValues.theme_name);
+        Sprite theme_sprite = Resources.Load<Sprite>("themes/" +GlobalValues.theme_name);
         myRenderer = GameObject.Find("theme_texture").GetComponent<SpriteRenderer>();
-        myRenderer.sprite = img1;
+        myRenderer.sprite = theme_sprite;
     }
 
  
